@@ -56,8 +56,7 @@ public class TeckenanalysService(TeckenSettings settings, ILogger<TeckenanalysSe
             var step = numberOfLF > 50000 ? numberOfLF / progressForm.ProgressBar().Maximum : 1;
             var stepLimit = step;
 
-            // stop is static and never reset here, so once Stop is called every later ReadFile
-            // skips this loop.
+            // stop is set by Stop and reset by ClearArrays, so a stop ends only this read.
             while (!reader.EndOfStream && !stop)
             {
                 string data = reader.ReadLine();
@@ -150,16 +149,15 @@ public class TeckenanalysService(TeckenSettings settings, ILogger<TeckenanalysSe
             }
             else if (resultType == ResultType.AllExceptEnglishLettersAndNumbers)
             {
-                // Keeps everything below 255 except ASCII digits 48–57, A–Z 65–90 and a–z 97–122;
-                // keys 255 and above are never listed.
+                // Keeps everything except ASCII digits 48–57, A–Z 65–90 and a–z 97–122.
                 if (info.Key >= 0 && info.Key < 48
                     || info.Key > 57 && info.Key < 65
                     || info.Key > 90 && info.Key < 97
-                    || info.Key > 122 && info.Key < 255) SetTeckenanalysdata(info, isUtf);
+                    || info.Key > 122) SetTeckenanalysdata(info, isUtf);
             }
             else if (resultType == ResultType.AllExceptNumbers)
             {
-                if (info.Key >= 0 && info.Key < 48 || info.Key > 57 && info.Key < 255) SetTeckenanalysdata(info, isUtf);
+                if (info.Key >= 0 && info.Key < 48 || info.Key > 57) SetTeckenanalysdata(info, isUtf);
             }
             else if (resultType == ResultType.All) SetTeckenanalysdata(info, isUtf);
         }
@@ -216,6 +214,7 @@ public class TeckenanalysService(TeckenSettings settings, ILogger<TeckenanalysSe
         teckenanalysdataList.Clear();
         resultToViewInForm.Clear();
         results.Clear();
+        stop = false;
     }
 
     private void SetTeckenanalysdata(KeyValuePair<int, RuneResult> info, bool isUtf)
