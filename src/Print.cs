@@ -12,6 +12,13 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
         private StringReader strReader;
         readonly System.Drawing.Printing.PrintDocument printDoc3 = new System.Drawing.Printing.PrintDocument();
 
+        public Print()
+        {
+            // Each document gets its page handler once, however often it is printed.
+            printDoc.PrintPage += PrintDoc_PrintPage;
+            printDoc3.PrintPage += PrintDoc_PrintPage;
+        }
+
         /// <summary>
         /// Prints each result row with a leading space, then the file name taken after the last
         /// backslash of the title.
@@ -34,10 +41,6 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
                 strReader = new StringReader(textToPrint);
 
                 printFont = new Font("Courier New", 10);
-                // The handler is added on every call on the same document, so a second print runs
-                // it twice per page.
-                printDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler
-                   (PrintDoc_PrintPage);
                 printDoc.Print();
             }
             finally
@@ -118,15 +121,12 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
 
 
         /// <summary>
-        /// Prints the given text through the same page handler; each call adds another handler to
-        /// the same document.
+        /// Prints the given text through the same page handler.
         /// </summary>
         public void PrintAllowedAndWarnings(string textToPrint)
         {
             strReader = new StringReader(textToPrint);
             printFont = new Font("Courier New", 10);
-            printDoc3.PrintPage += new System.Drawing.Printing.PrintPageEventHandler
-               (PrintDoc_PrintPage);
             printDoc3.Print();
         }
 
