@@ -43,6 +43,8 @@ public partial class MainForm : Form
         // The title shows the assembly version, and the tray icon text mirrors it.
         Text = $"Teckenanalys {GetType().Assembly.GetName().Version}";
         sendToTray.Text = Text;
+        // Without an icon the tray icon is never shown, so it takes the window's.
+        sendToTray.Icon = Icon;
     }
 
     private void SetToolTips()
@@ -298,6 +300,13 @@ public partial class MainForm : Form
             FileName = linkUrl,
             UseShellExecute = true
         };
+
+        // Mono cannot shell-execute a URL on Linux, so there xdg-open opens it in the default
+        // browser.
+        if (Environment.OSVersion.Platform == PlatformID.Unix)
+        {
+            startInfo = new ProcessStartInfo("xdg-open", linkUrl) { UseShellExecute = false };
+        }
 
         // UseShellExecute must be true on .NET 6 for a URL to open in the default browser. Without
         // it Process.Start treats the URL as an executable.
