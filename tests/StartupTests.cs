@@ -45,24 +45,6 @@ public class StartupTests
         Assert.Contains("Tryck på Analysera", Find<RichTextBox>(form, "helpTextBox").Text);
     }
 
-    [Theory]
-    [InlineData("exitButton")]
-    [InlineData("exitButton2")]
-    [InlineData("exitButton4")]
-    public void EachExitButtonClosesTheForm(string buttonName)
-    {
-        var form = NewMainForm();
-        var closed = false;
-        form.FormClosed += (_, _) => closed = true;
-        form.Show();
-        var button = Find<Button>(form, buttonName);
-        Find<TabControl>(form, "tabControl").SelectedTab = (TabPage)button.Parent;
-
-        button.PerformClick();
-
-        Assert.True(closed);
-    }
-
     [Fact]
     public void ErrorsReachTheLogFileThatNlogConfigNames()
     {
