@@ -8,11 +8,6 @@ namespace Soldatec.Teckenanalys.Tests;
 
 public class StartupTests
 {
-    private static MainForm NewMainForm()
-    {
-        return new Startup().ServiceProvider.GetRequiredService<MainForm>();
-    }
-
     private static T Find<T>(Control parent, string name) where T : Control
     {
         return (T)parent.Controls.Find(name, true).Single();
@@ -21,7 +16,7 @@ public class StartupTests
     [Fact]
     public void MainFormShowsTitleTabsCharacterListAndHelp()
     {
-        using var form = NewMainForm();
+        using var form = new Startup().ServiceProvider.GetRequiredService<MainForm>();
 
         Assert.Equal("Teckenanalys " + typeof(MainForm).Assembly.GetName().Version, form.Text);
         var tabs = Find<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(page => page.Text);
