@@ -59,6 +59,31 @@ public class MainFormTests : IDisposable
     }
 
     [Fact]
+    public void MainFormShowsTitleTabsCharacterListAndHelp()
+    {
+        Assert.Equal("Teckenanalys " + typeof(MainForm).Assembly.GetName().Version, form.Text);
+        var tabs = Find<TabControl>("tabControl").TabPages.Cast<TabPage>().Select(page => page.Text);
+        Assert.Equal(["Analys", "Tecken", "Analyshjälp"], tabs);
+
+        // One row of each shipped file, in the order of the headings that Help writes.
+        var list = Find<RichTextBox>("characterListTextBox").Text;
+        var position = 0;
+        foreach (var expected in new[]
+                 {
+                     "ISO 8859-1 som är godkända", "AE-FF      Latin-1-tecken från ® till ÿ, bland dem å, ä och ö",
+                     "ISO 8859-1 som ger varning", "80         €",
+                     "UTF-8 som är godkända", "20AC       Eurotecken €",
+                     "UTF-8 som ger varning", "AD         Mjukt bindestreck"
+                 })
+        {
+            position = list.IndexOf(expected, position, StringComparison.Ordinal);
+            Assert.True(position >= 0, expected);
+        }
+
+        Assert.Contains("Tryck på Analysera", Find<RichTextBox>("helpTextBox").Text);
+    }
+
+    [Fact]
     public void SelectFileButtonPutsTheChosenPathInTheFileBox()
     {
         var path = Path.Combine(folder, "vald.txt");

@@ -28,7 +28,7 @@ public class PrintTests
 
             using var pdftotext = Process.Start(new ProcessStartInfo("pdftotext", $"-layout \"{pdf}\" -")
             {
-                UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
+                UseShellExecute = false, RedirectStandardOutput = true
             })!;
             var text = pdftotext.StandardOutput.ReadToEnd();
             pdftotext.WaitForExit();
