@@ -56,6 +56,10 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
         private void PrintDoc_PrintPage(object sender,
                    System.Drawing.Printing.PrintPageEventArgs e)
         {
+            // libgdiplus draws a print page in points, while the margins and font heights are in
+            // hundredths of an inch; scale so that the page fits as it does on Windows.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
             var count = 0;
             var leftMargin = e.MarginBounds.Left;
             var topMargin = e.MarginBounds.Top;

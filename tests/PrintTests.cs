@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Text.RegularExpressions;
 using Microsoft.Extensions.DependencyInjection;
 using Soldatec.Teckenanalys.WindowsDesktop;
 
@@ -48,8 +49,8 @@ public class PrintTests
         var second = PrintedPages(() => print.PrintResult("C:\\data\\fil.txt", result));
 
         Assert.True(first.Length > 1);
-        Assert.Contains("Rad 1", first[0]);
-        Assert.Contains("Rad 100", first.Last());
+        var printedRows = first.SelectMany(page => page.Split('\n')).Select(row => row.Trim());
+        Assert.Empty(result.Except(printedRows));
         Assert.Contains("Filnamn: fil.txt", first.Last());
         Assert.Equal(first, second);
     }
@@ -66,6 +67,9 @@ public class PrintTests
         var second = PrintedPages(() => print.PrintAllowedAndWarnings(characterList));
 
         Assert.True(first.Length > 1);
+        // The first line is longer than a printed row, so it is printed in pieces, one a row.
+        var firstLine = characterList.Split('\n')[0];
+        Assert.StartsWith(firstLine, Regex.Replace(first[0], @"\s+", " ").Trim());
         Assert.Contains("UTF-8 som ger varning", first.Last());
         Assert.Equal(first, second);
     }
