@@ -45,6 +45,8 @@ public partial class MainForm : Form
         sendToTray.Text = Text;
         // Without an icon the tray icon is never shown, so it takes the window's.
         sendToTray.Icon = Icon;
+        // A tray icon still showing when the window closes keeps the process from ending.
+        FormClosed += (_, _) => sendToTray.Visible = false;
     }
 
     private void SetToolTips()

@@ -161,9 +161,13 @@ public class MainFormTests : IDisposable
         var button = Find<Button>(buttonName);
         Find<TabControl>("tabControl").SelectedTab = (TabPage)button.Parent;
 
+        var tray = (NotifyIcon)typeof(MainForm).GetField("sendToTray", NonPublic)!.GetValue(form);
+
         button.PerformClick();
 
         Assert.True(closed);
+        // A tray icon left showing keeps the process from ending.
+        Assert.False(tray.Visible);
     }
 
     [Fact]
