@@ -8,6 +8,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
     {
         private readonly TeckenSettings _TeckenSettings;
         private readonly RichTextBox _teckenlistaRichTextBox;
+        private readonly Font _rowFont = new Font("Lucida Console", 9, FontStyle.Regular);
 
         public Help(RichTextBox teckenlistaRichTextBox, TeckenSettings teckenSettings)
         {
@@ -105,15 +106,16 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             }
 
 
-            // SelectionFont is set before each append, so only the tabular rows use the
-            // fixed-width font that keeps the padded columns aligned. The prose keeps the bold
-            // font set at the top of ListViewResult.
-            _teckenlistaRichTextBox.SelectionFont = new Font("Lucida Console", 9, FontStyle.Regular);
+            // SelectionFont is set before each append and set back to the box's font after it, so
+            // only the tabular rows use the fixed-width font that keeps the padded columns aligned.
+            // The prose keeps the bold font set at the top of ListViewResult.
+            _teckenlistaRichTextBox.SelectionFont = _rowFont;
             
             // The alignment widths -10 and -40 left-justify the hex code in ten characters and pad
             // the description to forty.
             _teckenlistaRichTextBox.AppendText($"{split[0],-10} {split[1],-40}");
             _teckenlistaRichTextBox.AppendText(Environment.NewLine);
+            _teckenlistaRichTextBox.SelectionFont = _teckenlistaRichTextBox.Font;
         }
     }
 }

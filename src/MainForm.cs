@@ -156,6 +156,10 @@ public partial class MainForm : Form
         catch (Exception ex)
         {
             logger.LogError(ex.Message);
+            // The modal progress form must close here too, or the main window stays blocked, and
+            // a partly read file must not merge into the next analysis.
+            Invoke(new MethodInvoker(() => progressForm.CloseProgressBar()));
+            teckenanalysService.ClearArrays();
             MessageBox.Show("Något gick fel vid läsning av filen");
             return;
         }
@@ -210,7 +214,7 @@ public partial class MainForm : Form
                 {
                     // FileMode.Create truncates an existing file, so an earlier longer result
                     // leaves no tail.
-                    StreamWriter sw = new(new FileStream(saveFileDialog.FileName, FileMode.Create, FileAccess.Write));
+                    using StreamWriter sw = new(new FileStream(saveFileDialog.FileName, FileMode.Create, FileAccess.Write));
                     sw.BaseStream.Seek(0, SeekOrigin.Begin);
 
                     int i = 0;

@@ -100,11 +100,11 @@ public class TeckenSettings
             var tmp = config.Split('-');
             byte from = byte.Parse(tmp[0], System.Globalization.NumberStyles.AllowHexSpecifier);
             byte to = byte.Parse(tmp[1], System.Globalization.NumberStyles.AllowHexSpecifier);
-            // The check against zero stops the loop when i wraps from 255 to 0, so a range ending
-            // at FF ends there; it also means a range starting at 00 adds nothing.
-            for (byte i = from; (i <= to) && (i != 0); i++)
+            // An int counter cannot wrap, so a range ending at FF ends there and one starting at
+            // 00 includes 00.
+            for (int i = from; i <= to; i++)
             {
-                teckenList.Add(i);
+                teckenList.Add((byte)i);
             }
             return;
         }
@@ -138,7 +138,7 @@ public class TeckenSettings
         dictionary.Add(16, "Data Link Escape");
         dictionary.Add(17, "XON Device Control 1");
         dictionary.Add(18, "Device Control 2");
-        dictionary.Add(19, "XOFF Device Control 2");
+        dictionary.Add(19, "XOFF Device Control 3");
         dictionary.Add(20, "Device Control 4");
         dictionary.Add(21, "Negative Acknowledgement");
         dictionary.Add(22, "Synchronous Idle");

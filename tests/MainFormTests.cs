@@ -134,6 +134,41 @@ public class MainFormTests : IDisposable
         Assert.Empty(Find<ListView>("resultListview").Items);
     }
 
+    [Fact]
+    public void AFileThatCannotBeReadSaysSoAndLeavesTheWindowFree()
+    {
+        // Reading /proc/self/mem from its start fails with an I/O error.
+        Find<TextBox>("filePathTextBox").Text = "/proc/self/mem";
+        var progressForm = (Form)typeof(MainForm).GetField("progressForm", BindingFlags.NonPublic | BindingFlags.Static)!.GetValue(null);
+        var blocked = false;
+        using var unblock = new System.Windows.Forms.Timer { Interval = 5000 };
+        unblock.Tick += (_, _) =>
+        {
+            unblock.Stop();
+            blocked = progressForm.Visible;
+            progressForm.Close();
+        };
+        unblock.Start();
+        string? shown = null;
+
+        WithDialog(() =>
+        {
+            Find<Button>("analyzeButton").PerformClick();
+            for (var wait = 0; wait < 100 && shown == null; wait++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }, dialog =>
+        {
+            shown = (string)dialog.GetType().GetField("msgbox_text", NonPublic)!.GetValue(dialog);
+            dialog.Close();
+        });
+
+        Assert.Equal("Något gick fel vid läsning av filen", shown);
+        Assert.False(blocked);
+    }
+
     [Theory]
     [InlineData("saveButton", "Det finns ingenting att spara!")]
     [InlineData("printButton", "Det finns ingenting att skriva ut!")]

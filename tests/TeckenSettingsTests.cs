@@ -9,7 +9,7 @@ public class TeckenSettingsTests : IDisposable
     public TeckenSettingsTests()
     {
         Directory.CreateDirectory(directory);
-        File.WriteAllLines(Path.Combine(directory, "Iso88591TeckenSomÄrGodkända.txt"), ["41-43 A till C", "", "FE-FF þ och ÿ"], System.Text.Encoding.GetEncoding("ISO-8859-1"));
+        File.WriteAllLines(Path.Combine(directory, "Iso88591TeckenSomÄrGodkända.txt"), ["00-01 NUL och SOH", "41-43 A till C", "", "FE-FF þ och ÿ"], System.Text.Encoding.GetEncoding("ISO-8859-1"));
         File.WriteAllLines(Path.Combine(directory, "Iso88591TeckenSomGerVarning.txt"), ["A0 Hårt blanksteg"]);
         File.WriteAllLines(Path.Combine(directory, "UnicodeTeckenSomÄrGodkända.txt"), ["1F600-1F602 Ansikten"]);
         File.WriteAllLines(Path.Combine(directory, "UnicodeTeckenSomGerVarning.txt"), ["AD Mjukt bindestreck"]);
@@ -25,9 +25,9 @@ public class TeckenSettingsTests : IDisposable
     {
         var settings = TeckenSettings.LoadFromConfigurationFiles(directory);
 
-        Assert.Equal(new byte[] { 0x41, 0x42, 0x43, 0xFE, 0xFF }, settings.Iso88591TeckenSomÄrGodkända);
+        Assert.Equal(new byte[] { 0x00, 0x01, 0x41, 0x42, 0x43, 0xFE, 0xFF }, settings.Iso88591TeckenSomÄrGodkända);
         Assert.Equal([0x1F600, 0x1F601, 0x1F602], settings.UnicodeTeckenSomÄrGodkända);
-        Assert.Equal(["41-43 A till C", "FE-FF þ och ÿ"], settings.Iso88591TeckenSomÄrGodkändaText);
+        Assert.Equal(["00-01 NUL och SOH", "41-43 A till C", "FE-FF þ och ÿ"], settings.Iso88591TeckenSomÄrGodkändaText);
     }
 
     [Fact]
