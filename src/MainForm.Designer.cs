@@ -46,11 +46,11 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             utf8RadioButton = new System.Windows.Forms.RadioButton();
             resultatGroupBox = new System.Windows.Forms.GroupBox();
             resultListview = new System.Windows.Forms.ListView();
-            columnHeader8 = new System.Windows.Forms.ColumnHeader();
-            columnHeader2 = new System.Windows.Forms.ColumnHeader();
-            columnHeader1 = new System.Windows.Forms.ColumnHeader();
-            columnHeader3 = new System.Windows.Forms.ColumnHeader();
-            columnHeader4 = new System.Windows.Forms.ColumnHeader();
+            hexColumnHeader = new System.Windows.Forms.ColumnHeader();
+            characterColumnHeader = new System.Windows.Forms.ColumnHeader();
+            decimalColumnHeader = new System.Windows.Forms.ColumnHeader();
+            frequencyColumnHeader = new System.Windows.Forms.ColumnHeader();
+            rowsColumnHeader = new System.Windows.Forms.ColumnHeader();
             totalCharacterCountHeadingLabel = new System.Windows.Forms.Label();
             totalCharacterCountResultLabel = new System.Windows.Forms.Label();
             printButton = new System.Windows.Forms.Button();
@@ -58,7 +58,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             exitButton = new System.Windows.Forms.Button();
             characterTabPage = new System.Windows.Forms.TabPage();
             printCharactersButton = new System.Windows.Forms.Button();
-            exitButton2 = new System.Windows.Forms.Button();
+            characterExitButton = new System.Windows.Forms.Button();
             characterListGroupBox = new System.Windows.Forms.GroupBox();
             linkLabel = new System.Windows.Forms.Label();
             asciiLinkLabel = new System.Windows.Forms.LinkLabel();
@@ -66,7 +66,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             utf8LinkLabel = new System.Windows.Forms.LinkLabel();
             characterListTextBox = new System.Windows.Forms.RichTextBox();
             analyzeHelpTabPage = new System.Windows.Forms.TabPage();
-            exitButton4 = new System.Windows.Forms.Button();
+            helpExitButton = new System.Windows.Forms.Button();
             helpGroupBox = new System.Windows.Forms.GroupBox();
             helpTextBox = new System.Windows.Forms.RichTextBox();
             printDocument = new System.Drawing.Printing.PrintDocument();
@@ -246,7 +246,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             // resultListview
             //
             resultListview.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            resultListview.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { columnHeader8, columnHeader2, columnHeader1, columnHeader3, columnHeader4 });
+            resultListview.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { hexColumnHeader, characterColumnHeader, decimalColumnHeader, frequencyColumnHeader, rowsColumnHeader });
             resultListview.HideSelection = false;
             resultListview.Location = new System.Drawing.Point(8, 19);
             resultListview.Name = "resultListview";
@@ -255,28 +255,28 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             resultListview.UseCompatibleStateImageBehavior = false;
             resultListview.View = System.Windows.Forms.View.Details;
             //
-            // columnHeader8
+            // hexColumnHeader
             //
-            columnHeader8.Text = "Hex";
+            hexColumnHeader.Text = "Hex";
             //
-            // columnHeader2
+            // characterColumnHeader
             //
-            columnHeader2.Text = "Tecken";
-            columnHeader2.Width = 145;
+            characterColumnHeader.Text = "Tecken";
+            characterColumnHeader.Width = 145;
             //
-            // columnHeader1
+            // decimalColumnHeader
             //
-            columnHeader1.Text = "Decimal";
+            decimalColumnHeader.Text = "Decimal";
             //
-            // columnHeader3
+            // frequencyColumnHeader
             //
-            columnHeader3.Text = "Frekvens";
-            columnHeader3.Width = 70;
+            frequencyColumnHeader.Text = "Frekvens";
+            frequencyColumnHeader.Width = 70;
             //
-            // columnHeader4
+            // rowsColumnHeader
             //
-            columnHeader4.Text = "Rader";
-            columnHeader4.Width = 167;
+            rowsColumnHeader.Text = "Rader";
+            rowsColumnHeader.Width = 167;
             //
             // totalCharacterCountHeadingLabel
             //
@@ -330,7 +330,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             //
             characterTabPage.BackColor = System.Drawing.SystemColors.HighlightText;
             characterTabPage.Controls.Add(printCharactersButton);
-            characterTabPage.Controls.Add(exitButton2);
+            characterTabPage.Controls.Add(characterExitButton);
             characterTabPage.Controls.Add(characterListGroupBox);
             characterTabPage.Location = new System.Drawing.Point(4, 22);
             characterTabPage.Name = "characterTabPage";
@@ -349,15 +349,15 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             printCharactersButton.Text = "Skriv ut";
             printCharactersButton.Click += PrintCharactersButton_Click;
             //
-            // exitButton2
+            // characterExitButton
             //
-            exitButton2.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            exitButton2.Location = new System.Drawing.Point(346, 489);
-            exitButton2.Name = "exitButton2";
-            exitButton2.Size = new System.Drawing.Size(87, 23);
-            exitButton2.TabIndex = 1;
-            exitButton2.Text = "Avsluta";
-            exitButton2.Click += ExitButton_Click;
+            characterExitButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            characterExitButton.Location = new System.Drawing.Point(346, 489);
+            characterExitButton.Name = "characterExitButton";
+            characterExitButton.Size = new System.Drawing.Size(87, 23);
+            characterExitButton.TabIndex = 1;
+            characterExitButton.Text = "Avsluta";
+            characterExitButton.Click += ExitButton_Click;
             //
             // characterListGroupBox
             //
@@ -435,7 +435,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             // analyzeHelpTabPage
             //
             analyzeHelpTabPage.BackColor = System.Drawing.SystemColors.HighlightText;
-            analyzeHelpTabPage.Controls.Add(exitButton4);
+            analyzeHelpTabPage.Controls.Add(helpExitButton);
             analyzeHelpTabPage.Controls.Add(helpGroupBox);
             analyzeHelpTabPage.Location = new System.Drawing.Point(4, 22);
             analyzeHelpTabPage.Name = "analyzeHelpTabPage";
@@ -444,15 +444,15 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             analyzeHelpTabPage.TabIndex = 3;
             analyzeHelpTabPage.Text = "Analyshjälp";
             //
-            // exitButton4
+            // helpExitButton
             //
-            exitButton4.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            exitButton4.Location = new System.Drawing.Point(346, 489);
-            exitButton4.Name = "exitButton4";
-            exitButton4.Size = new System.Drawing.Size(87, 23);
-            exitButton4.TabIndex = 1;
-            exitButton4.Text = "Avsluta";
-            exitButton4.Click += ExitButton_Click;
+            helpExitButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            helpExitButton.Location = new System.Drawing.Point(346, 489);
+            helpExitButton.Name = "helpExitButton";
+            helpExitButton.Size = new System.Drawing.Size(87, 23);
+            helpExitButton.TabIndex = 1;
+            helpExitButton.Text = "Avsluta";
+            helpExitButton.Click += ExitButton_Click;
             //
             // helpGroupBox
             //
@@ -518,16 +518,16 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
         private System.Windows.Forms.TabPage characterTabPage;
         private System.Windows.Forms.GroupBox resultatGroupBox;
         private System.Windows.Forms.ListView resultListview;
-        private System.Windows.Forms.ColumnHeader columnHeader1;
-        private System.Windows.Forms.ColumnHeader columnHeader2;
-        private System.Windows.Forms.ColumnHeader columnHeader3;
+        private System.Windows.Forms.ColumnHeader decimalColumnHeader;
+        private System.Windows.Forms.ColumnHeader characterColumnHeader;
+        private System.Windows.Forms.ColumnHeader frequencyColumnHeader;
         private System.Windows.Forms.Label fileSizeHeadingLabel;
         private System.Windows.Forms.Button analyzeButton;
         private System.Windows.Forms.Label selectFileToAnalyzeLabel;
         private System.Windows.Forms.Label filePathLabel;
         private System.Windows.Forms.TextBox filePathTextBox;
         private System.Windows.Forms.Button selectFileButton;
-        private System.Windows.Forms.ColumnHeader columnHeader4;
+        private System.Windows.Forms.ColumnHeader rowsColumnHeader;
         private System.Windows.Forms.Label teckenkodningLabel;
         private System.Windows.Forms.Button exitButton;
         private System.Windows.Forms.Button saveButton;
@@ -539,8 +539,8 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
         private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.GroupBox characterListGroupBox;
         private System.Windows.Forms.PrintDialog printDialog;
-        private System.Windows.Forms.Button exitButton2;
-        private System.Windows.Forms.ColumnHeader columnHeader8;
+        private System.Windows.Forms.Button characterExitButton;
+        private System.Windows.Forms.ColumnHeader hexColumnHeader;
         private System.Windows.Forms.TabPage analyzeHelpTabPage;
         private System.Windows.Forms.RichTextBox helpTextBox;
         private System.Windows.Forms.GroupBox helpGroupBox;
@@ -548,7 +548,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
         private System.Windows.Forms.LinkLabel rafsLinkLabel;
         private System.Windows.Forms.LinkLabel utf8LinkLabel;
         private System.Windows.Forms.Label linkLabel;
-        private System.Windows.Forms.Button exitButton4;
+        private System.Windows.Forms.Button helpExitButton;
         private System.Windows.Forms.Button printCharactersButton;
         private System.Windows.Forms.ComboBox resultComboBox;
         private System.Windows.Forms.Label resultChoiceLabel;

@@ -187,8 +187,8 @@ public class MainFormTests : IDisposable
 
     [Theory]
     [InlineData("exitButton")]
-    [InlineData("exitButton2")]
-    [InlineData("exitButton4")]
+    [InlineData("characterExitButton")]
+    [InlineData("helpExitButton")]
     public void EachExitButtonClosesTheProgram(string buttonName)
     {
         var closed = false;
