@@ -6,7 +6,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
 {
     class Help
     {
-        private readonly TeckenSettings _TeckenSettings;
+        private readonly TeckenSettings _teckenSettings;
         private readonly RichTextBox _teckenlistaRichTextBox;
         private readonly Font _rowFont = new Font("Lucida Console", 9, FontStyle.Regular);
 
@@ -14,7 +14,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
         {
             
             _teckenlistaRichTextBox = teckenlistaRichTextBox;
-            _TeckenSettings = teckenSettings;
+            _teckenSettings = teckenSettings;
             // Everything is appended to the box at construction time. Each new instance adds
             // another full copy after whatever text the box already holds.
             ListViewResult();
@@ -41,7 +41,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             AppendTextToTextBox(header);
 
             #region TeckenSomÄrGodkända
-            foreach (var row in _TeckenSettings.Iso88591TeckenSomÄrGodkändaText)
+            foreach (var row in _teckenSettings.Iso88591TeckenSomÄrGodkändaText)
             {
                 AppendTextToTextBox(row);
             }
@@ -53,7 +53,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             _teckenlistaRichTextBox.AppendText("ISO 8859-1 som ger varning" + Environment.NewLine + Environment.NewLine);
             AppendTextToTextBox(header);
 
-            foreach (var row in _TeckenSettings.Iso88591TeckenSomGerVarningText)
+            foreach (var row in _teckenSettings.Iso88591TeckenSomGerVarningText)
             {
                 AppendTextToTextBox(row);
             }
@@ -69,7 +69,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             _teckenlistaRichTextBox.AppendText(Environment.NewLine + "UTF-8 som är godkända" + Environment.NewLine + Environment.NewLine);
             AppendTextToTextBox(header);
 
-            foreach (var row in _TeckenSettings.UnicodeTeckenSomÄrGodkändaText)
+            foreach (var row in _teckenSettings.UnicodeTeckenSomÄrGodkändaText)
             {
                 AppendTextToTextBox(row);
             }
@@ -81,7 +81,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
             _teckenlistaRichTextBox.AppendText("UTF-8 som ger varning" + Environment.NewLine + Environment.NewLine);
             AppendTextToTextBox(header);
 
-            foreach (var row in _TeckenSettings.UnicodeTeckenSomGerVarningText)
+            foreach (var row in _teckenSettings.UnicodeTeckenSomGerVarningText)
             {
                 AppendTextToTextBox(row);
             }
@@ -102,7 +102,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
                 // For the row keyed "80" the description is replaced by the Latin1Chars entry for
                 // 128. If that key is absent, TryGetValue writes null into split[1] and the row
                 // prints with a blank description.
-                _TeckenSettings.Latin1Chars.TryGetValue(128, out split[1]);
+                _teckenSettings.Latin1Chars.TryGetValue(128, out split[1]);
             }
 
 

@@ -148,7 +148,7 @@ public partial class MainForm : Form
         {
             // The file size is read from the same reader before ReadFile consumes it. Each UI
             // update goes through Invoke because this runs off the UI thread.
-            Invoke(new MethodInvoker(() => SetfileSizeResultLabel(teckenanalysService.FileSize(reader))));
+            Invoke(new MethodInvoker(() => SetFileSizeResultLabel(teckenanalysService.FileSize(reader))));
 
             string totalCharacterCount = teckenanalysService.ReadFile(reader, progressForm).ToString();
             Invoke(new MethodInvoker(() => SetTotalCharacterCount(totalCharacterCount + " tecken")));
@@ -175,7 +175,7 @@ public partial class MainForm : Form
         teckenanalysService.ClearArrays();
     }
 
-    private void SetfileSizeResultLabel(string text)
+    private void SetFileSizeResultLabel(string text)
     {
         fileSizeResultLabel.Text = text;
     }

@@ -10,13 +10,13 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
         private string line = null;
         private Font printFont;
         private StringReader strReader;
-        readonly System.Drawing.Printing.PrintDocument printDoc3 = new System.Drawing.Printing.PrintDocument();
+        readonly System.Drawing.Printing.PrintDocument printAllowedAndWarningsDoc = new System.Drawing.Printing.PrintDocument();
 
         public Print()
         {
             // Each document gets its page handler once, however often it is printed.
             printDoc.PrintPage += PrintDoc_PrintPage;
-            printDoc3.PrintPage += PrintDoc_PrintPage;
+            printAllowedAndWarningsDoc.PrintPage += PrintDoc_PrintPage;
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Soldatec.Teckenanalys.WindowsDesktop
         {
             strReader = new StringReader(textToPrint);
             printFont = new Font("Courier New", 10);
-            printDoc3.Print();
+            printAllowedAndWarningsDoc.Print();
         }
 
         private void PrintDoc_PrintAllowedAndWarnings(object sender, System.Drawing.Printing.PrintPageEventArgs e)

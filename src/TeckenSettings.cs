@@ -59,15 +59,15 @@ public class TeckenSettings
 
             teckenSomTextList.Add(row);
             // A row needs a space after its code, or IndexOf returns -1 and the slice throws.
-            var hextConfig = row[..row.IndexOf(' ')];
+            var hexConfig = row[..row.IndexOf(' ')];
 
             if (teckenList is List<int>)
             { 
-                ParseIntRowToList(hextConfig, teckenList as List<int>);
+                ParseIntRowToList(hexConfig, teckenList as List<int>);
             }
             else if (teckenList is List<byte>)
             {
-                ParseByteRowToList(hextConfig, teckenList as List<byte>);
+                ParseByteRowToList(hexConfig, teckenList as List<byte>);
             }
         }
     }

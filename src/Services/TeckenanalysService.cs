@@ -23,7 +23,7 @@ public class TeckenanalysService(TeckenSettings settings, ILogger<TeckenanalysSe
     public int ReadFile(StreamReader reader, ProgressForm progressForm)
     {
         this.progressForm = progressForm;
-        int rowNumber = 1; // CountRows line noumber.
+        int rowNumber = 1; // Line number.
         int totalAmount = 0;
         int numberOfCR = 0;
         int numberOfLF = 0;
@@ -44,7 +44,7 @@ public class TeckenanalysService(TeckenSettings settings, ILogger<TeckenanalysSe
                 }
             }
 
-            SetTeckenanalysdatCRLF(numberOfCR, numberOfLF);
+            SetTeckenanalysdataCRLF(numberOfCR, numberOfLF);
             // Both the buffered data and the stream position must be reset, otherwise the second
             // pass reads from stale buffer or from the end.
             reader.DiscardBufferedData();
@@ -231,7 +231,7 @@ public class TeckenanalysService(TeckenSettings settings, ILogger<TeckenanalysSe
         });
     }
 
-    private void SetTeckenanalysdatCRLF(int numberOfCR, int numberOfLF)
+    private void SetTeckenanalysdataCRLF(int numberOfCR, int numberOfLF)
     {
         if (numberOfCR > 0)
             teckenanalysdataList.Add(new Teckenanalysdata
@@ -249,15 +249,15 @@ public class TeckenanalysService(TeckenSettings settings, ILogger<TeckenanalysSe
     public string FileSize(StreamReader reader)
     {
         var length = reader.BaseStream.Length;
-        var len = 3;
+        var decimals = 3;
 
         // Binary units: 1536 bytes gives "1.5 K".
         if (length >= Math.Pow(2, 30))
-            return Math.Round(length / Math.Pow(2, 30), len) + " G";
+            return Math.Round(length / Math.Pow(2, 30), decimals) + " G";
         if (length >= Math.Pow(2, 20))
-            return Math.Round(length / Math.Pow(2, 20), len) + " M";
+            return Math.Round(length / Math.Pow(2, 20), decimals) + " M";
         if (length >= Math.Pow(2, 10))
-            return Math.Round(length / Math.Pow(2, 10), len) + " K";
+            return Math.Round(length / Math.Pow(2, 10), decimals) + " K";
 
         return length + " Bytes";
     }
