@@ -102,7 +102,6 @@ public class TeckenanalysService(TeckenSettings settings, ILogger<TeckenanalysSe
             if (results.TryGetValue(rune.Value, out var runeResult))
             {
                 runeResult.Rows.Add(rowNumber);
-                results[rune.Value].Rows = runeResult.Rows;
             }
             else
             {
